@@ -23,8 +23,7 @@ namespace valrarex.Converters
         {
             // Matching is exact and case-sensitive on the string form, so the status may be a
             // string or any object whose ToString yields these keys; a null status throws here.
-            string _result = value.ToString();
-            switch (_result)
+            switch (value.ToString())
             {
                 case "wait":
                     return "pack://application:,,,/valrarex;component/Resources/未转码.png";
